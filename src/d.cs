@@ -125,7 +125,7 @@ namespace SysaVo.ChartFX.Designer {
 		{
 			bool rc = false;
 			m_extensions = GetExtensions(chart);
-			bool showWizardNext = E.bz();
+			bool showWizardNext = DesignerUtilities.ShouldShowWizard();
 
 			#region Wizard Class
 
