@@ -24,6 +24,7 @@ namespace SysaVo.ChartFX.Wizard {
 			m_labelSettings.SetBounds(10, 10, 380, 20);
 			m_textSettings = new TextBox();
 			m_textSettings.Multiline = true;
+			m_textSettings.AcceptsReturn = true;
 			m_textSettings.ScrollBars = ScrollBars.Vertical;
 			m_textSettings.SetBounds(10, 30, 380, 150);
 			m_labelData = new Label();
