@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.IO;
 using System.Reflection;
+using WebControl = System.Web.UI.WebControls.WebControl;
+using WebPanel = System.Web.UI.WebControls.Panel;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SysaVo.ChartFX.Base;
@@ -49,13 +51,34 @@ namespace ChartHost {
 					break;
 				case "wizard":
 				case "wizard-new":
+					object rc = Verb(designer, DesignVerb.WizardWindow, chart, job == "wizard-new");
+					Console.WriteLine("{0}; Text={1}; BackColor={2}; DesignTimeData={3}", rc, chart.Text, chart.BackColor, chart.DesignTimeData);
+					break;
 				case "help":
-					object verbs = designer.CreateInstance("SysaVo.ChartFX.Designer.ChartDesigner");
-					DesignVerb verb = job == "help" ? DesignVerb.GetStarted : DesignVerb.WizardWindow;
-					object rc = verbs.GetType().GetMethod("IExternalDesigner_OnVerb").Invoke(verbs,
-						new object[]{(int)verb, chart, null, job == "wizard-new"});
-					if (verb == DesignVerb.WizardWindow)
-						Console.WriteLine("{0}; Text={1}; BackColor={2}; DesignTimeData={3}", rc, chart.Text, chart.BackColor, chart.DesignTimeData);
+					Verb(designer, DesignVerb.GetStarted, chart, false);
+					break;
+				case "upgrade":
+					host.AddService(typeof(ITypeResolutionService), new TypeResolutionService());
+					chart.SetBounds(20, 30, 300, 200);
+					Verb(designer, DesignVerb.Upgrade, chart, false);
+					foreach (Control control in form.Controls)
+						Console.WriteLine("control {0}: {1}, size {2}, location {3}, Text={4}",
+						                  control.Site.Name, control.GetType(), control.Size, control.Location, control.Text);
+					PrintComponents(host);
+					break;
+				case "upgrade-web":
+					host.AddService(typeof(ITypeResolutionService), new TypeResolutionService());
+					WebChart webChart = new WebChart();
+					host.Container.Add(webChart, "webChart1");
+					webChart.ID = "webChart1";
+					webChart.Width = 300;
+					webChart.Height = 200;
+					WebPanel panel = new WebPanel();
+					panel.Controls.Add(webChart);
+					Verb(designer, DesignVerb.Upgrade, webChart, false);
+					foreach (WebControl control in panel.Controls)
+						Console.WriteLine("panel control {0}: {1}, size {2} x {3}", control.ID, control.GetType(), control.Width, control.Height);
+					PrintComponents(host);
 					break;
 				case "describe":
 					StringDictionary dictionary = new StringDictionary();
@@ -64,10 +87,25 @@ namespace ChartHost {
 					Console.WriteLine(TypeDescriptor.GetProperties(typeof(Described))["Gallery"].Description);
 					break;
 				default:
-					Console.WriteLine("ChartHost background|border|wizard|wizard-new|help|describe");
+					Console.WriteLine("ChartHost background|border|wizard|wizard-new|help|upgrade|upgrade-web|describe");
 					return 1;
 			}
 			return 0;
+		}
+
+		/// <summary>
+		/// Calls a verb as the chart does, by name.
+		/// </summary>
+		private static object Verb(Assembly designer, DesignVerb verb, object chart, bool newChart) {
+			object verbs = designer.CreateInstance("SysaVo.ChartFX.Designer.ChartDesigner");
+			return verbs.GetType().GetMethod("IExternalDesigner_OnVerb").Invoke(verbs, new object[]{(int)verb, chart, null, newChart});
+		}
+
+		private static void PrintComponents(IDesignerHost host) {
+			foreach (IComponent component in host.Container.Components) {
+				WebControl web = component as WebControl;
+				Console.WriteLine("component {0}: {1}", web != null ? web.ID : component.Site.Name, component.GetType());
+			}
 		}
 	}
 }

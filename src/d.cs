@@ -393,15 +393,15 @@ namespace SysaVo.ChartFX.Designer {
 		private void ReplaceControl(Control oldC, Control newC, ISite site)
 		{
 			string oldID = oldC.Name;
+			Control parent = oldC.Parent;
+			// The parent is read before the removal, since the designer may take the control off
+			// its parent as it leaves the container; its geometry is still read afterwards.
 			site.Container.Remove(oldC);
-			// The old control is removed from the container first; its name and geometry are still
-			// read from the object afterwards.
 			site.Container.Add(newC, oldID + "_new");
 			newC.Width = oldC.Width;
 			newC.Height = oldC.Height;
 			newC.Location = oldC.Location;
 
-			Control parent = oldC.Parent;
 			parent.Controls.Remove(oldC);
 			parent.Controls.Add(newC);
 		}
