@@ -33,6 +33,7 @@ namespace ChartHost {
 
 			DesignSurface surface = new DesignSurface(typeof(Form));
 			IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
+			host.AddService(typeof(ITypeResolutionService), new TypeResolutionService());
 			Form form = (Form)host.RootComponent;
 			Chart chart = (Chart)host.CreateComponent(typeof(Chart), "chart1");
 			chart.Name = "chart1";
@@ -58,7 +59,6 @@ namespace ChartHost {
 					Verb(designer, DesignVerb.GetStarted, chart, false);
 					break;
 				case "upgrade":
-					host.AddService(typeof(ITypeResolutionService), new TypeResolutionService());
 					chart.SetBounds(20, 30, 300, 200);
 					Verb(designer, DesignVerb.Upgrade, chart, false);
 					foreach (Control control in form.Controls)
@@ -67,7 +67,6 @@ namespace ChartHost {
 					PrintComponents(host);
 					break;
 				case "upgrade-web":
-					host.AddService(typeof(ITypeResolutionService), new TypeResolutionService());
 					WebChart webChart = new WebChart();
 					host.Container.Add(webChart, "webChart1");
 					webChart.ID = "webChart1";
