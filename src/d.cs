@@ -431,14 +431,15 @@ namespace SysaVo.ChartFX.Designer {
 			changeService.OnComponentChanged(newC, null, null, null);
 		}
 		/// <summary>
-		/// Runs on the helper thread; m_converting is set before ShowDialog so the waiting thread
-		/// can proceed while the dialog shows.
+		/// Runs on the helper thread; m_converting is set once the dialog's window exists, so the
+		/// waiting thread's calls to ShowMessage are marshalled to this thread.
 		/// </summary>
 		private void LaunchConvertingChart()
 		{
-			m_converting = new ConvertingDialog();
+			ConvertingDialog converting = new ConvertingDialog();
+			converting.Load += delegate { m_converting = converting; };
 			Point conlocation;
-			m_converting.ShowDialog(GetMainWindow(out conlocation));
+			converting.ShowDialog(GetMainWindow(out conlocation));
 		}
 	}
 

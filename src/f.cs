@@ -131,10 +131,11 @@ namespace SysaVo.ChartFX.Designer {
 		}
 		internal static void OpenUrl(string url)
 		{
-			Process p = new Process();
-			p.StartInfo.FileName = url;
-			p.StartInfo.UseShellExecute = true;
-			p.Start();
+			using (Process p = new Process()) {
+				p.StartInfo.FileName = url;
+				p.StartInfo.UseShellExecute = true;
+				p.Start();
+			}
 		}
 
 		#region Property Shtuff
