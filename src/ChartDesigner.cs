@@ -82,7 +82,7 @@ namespace SysaVo.ChartFX.Designer {
 				// UseShellExecute is false, so FileName must be a full executable path, built from
 				// the working directory.
 				m_help.StartInfo.UseShellExecute = false;
-				m_help.StartInfo.WorkingDirectory = E.bx("Help & Samples");
+				m_help.StartInfo.WorkingDirectory = DesignerHelpers.GetInstallFolder("Help & Samples");
 				m_help.StartInfo.FileName = Path.Combine(m_help.StartInfo.WorkingDirectory, "ChartFX.ResourceCenter.exe");
 				try {
 					m_help.Start();
@@ -91,10 +91,10 @@ namespace SysaVo.ChartFX.Designer {
 				}
 			} else {
 				// restore the running help window
-				if ( E.cc(handle) ) {
-					E.cd(handle);
+				if ( DesignerHelpers.IsWindowMinimized(handle) ) {
+					DesignerHelpers.RestoreWindow(handle);
 				} else {
-					E.cb(handle);
+					DesignerHelpers.BringWindowToFront(handle);
 				}
 			}
 		}
@@ -218,12 +218,12 @@ namespace SysaVo.ChartFX.Designer {
 					// The "show wizard next time" choice is stored only when the user changed it,
 					// on both OK and Cancel.
 					if ( wizard.ShowWizardNext != showWizardNext ) {
-						E.ca(!showWizardNext);
+						DesignerHelpers.SetShowWizard(!showWizardNext);
 					}
 					break;
 				case DialogResult.Cancel :
 					if ( wizard.ShowWizardNext != showWizardNext ) {
-						E.ca(!showWizardNext);
+						DesignerHelpers.SetShowWizard(!showWizardNext);
 					}
 					break;
 			}

@@ -10,12 +10,12 @@ namespace SysaVo.ChartFX.Designer {
 	/// Helpers of the designer: the pickers' list, the install folder, the wizard setting and the
 	/// help window.
 	/// </summary>
-	internal static class E
+	internal static class DesignerHelpers
 	{
 		/// <summary>
 		/// Readies a picker's list: sorted or not, no border, filling its parent.
 		/// </summary>
-		internal static void bt(ListBox list, bool sorted) {
+		internal static void SetUpList(ListBox list, bool sorted) {
 			list.Sorted = sorted;
 			list.BorderStyle = BorderStyle.None;
 			list.Dock = DockStyle.Fill;
@@ -24,7 +24,7 @@ namespace SysaVo.ChartFX.Designer {
 		/// The folder's path inside the install folder; the folder name alone where no install
 		/// folder is recorded.
 		/// </summary>
-		internal static string bx(string folder) {
+		internal static string GetInstallFolder(string folder) {
 			RegistryKey rk = Registry.LocalMachine.OpenSubKey(ChartInfo.RegistryPath);
 			if (rk == null)
 				return folder;
@@ -37,7 +37,7 @@ namespace SysaVo.ChartFX.Designer {
 		/// <summary>
 		/// Stores whether the wizard shows when a chart is added.
 		/// </summary>
-		internal static void ca(bool show) {
+		internal static void SetShowWizard(bool show) {
 			RegistryKey rk = Registry.LocalMachine.CreateSubKey(ChartInfo.RegistryPath);
 			rk.SetValue("ShowWizard", show ? "1" : "0");
 			rk.Close();
@@ -45,19 +45,19 @@ namespace SysaVo.ChartFX.Designer {
 		/// <summary>
 		/// Brings the window to the front.
 		/// </summary>
-		internal static bool cb(IntPtr handle) {
+		internal static bool BringWindowToFront(IntPtr handle) {
 			return SetForegroundWindow(handle);
 		}
 		/// <summary>
 		/// Is the window minimised?
 		/// </summary>
-		internal static bool cc(IntPtr handle) {
+		internal static bool IsWindowMinimized(IntPtr handle) {
 			return IsIconic(handle);
 		}
 		/// <summary>
 		/// Restores a minimised window.
 		/// </summary>
-		internal static bool cd(IntPtr handle) {
+		internal static bool RestoreWindow(IntPtr handle) {
 			return OpenIcon(handle);
 		}
 		[DllImport("User32", SetLastError=true)]

@@ -17,7 +17,7 @@ namespace SysaVo.ChartFX.Designer
 		public DropDownEditorBase(bool bSorted) {
 			listBox = new ListBox();
 			listBox.Parent = this;
-			E.bt(listBox, false);
+			DesignerHelpers.SetUpList(listBox, false);
 		}
 		/// <summary>
 		/// Any selection change, including one made by code, closes the drop-down once the service
