@@ -153,16 +153,16 @@ namespace SysaVo.ChartFX.Designer {
 				}
 				wizard.LoadConfigFile(assemblyName, controlTemplateFile);
 				if (!bNewChart) {
-					PropertyInfo displayMask = chartType.GetProperty("FileMask");
-					if (displayMask != null) {
-						Type filemaskType = displayMask.GetValue(chart,null).GetType();
+					PropertyInfo fileMask = chartType.GetProperty("FileMask");
+					if (fileMask != null) {
+						Type filemaskType = fileMask.GetValue(chart,null).GetType();
 						if (filemaskType != null) {
 							// For an existing chart the FileMask is widened to All plus DataBind
 							// before exporting, so the wizard receives the full settings and data
 							// binding.
 							object enumFileMaskVal = Enum.Parse(filemaskType, "All, DataBind");
 							if (enumFileMaskVal != null) {
-								displayMask.SetValue(chart, enumFileMaskVal, null);
+								fileMask.SetValue(chart, enumFileMaskVal, null);
 							}
 						}
 					}
@@ -175,12 +175,12 @@ namespace SysaVo.ChartFX.Designer {
 						exportProp.SetValue(chart, new EventHandler(OnExporting), null);
 					}
 
-					MethodInfo addPropMethod = chartType.GetMethod("Export", new Type[]{typeof(Stream)});
-					if (addPropMethod != null) {
+					MethodInfo exportMethod = chartType.GetMethod("Export", new Type[]{typeof(Stream)});
+					if (exportMethod != null) {
 						MemoryStream ms = new MemoryStream();
 						object[] args = new object[1];
 						args[0] = ms;
-						addPropMethod.Invoke(chart,args);
+						exportMethod.Invoke(chart,args);
 						string ddStr = "";
 						PropertyInfo pi = chartType.GetProperty("DesignTimeData");
 						if(pi != null)
@@ -203,11 +203,11 @@ namespace SysaVo.ChartFX.Designer {
 					if (chart != null) {
 						Type cs = chart.GetType();
 						if (cs != null) {
-							MethodInfo addPropMethod = cs.GetMethod("Import", new Type[]{typeof(Stream)});
-							if (addPropMethod != null) {
+							MethodInfo importMethod = cs.GetMethod("Import", new Type[]{typeof(Stream)});
+							if (importMethod != null) {
 								object[] args = new object[1];
 								args[0] = returnStream;
-								addPropMethod.Invoke(chart,args);
+								importMethod.Invoke(chart,args);
 								PropertyInfo pi = cs.GetProperty("DesignTimeData");
 								if(pi != null)
 									pi.SetValue(chart, wizard.InitDataString, null);
@@ -249,11 +249,11 @@ namespace SysaVo.ChartFX.Designer {
 				return null;
 
 			IEnumerable enumExt = (IEnumerable)extValue;
-			IEnumerator enumTypes = enumExt.GetEnumerator();
-			enumTypes.Reset();
-			while(enumTypes.MoveNext())
+			IEnumerator enumerator = enumExt.GetEnumerator();
+			enumerator.Reset();
+			while(enumerator.MoveNext())
 			{
-				object ext = enumTypes.Current;
+				object ext = enumerator.Current;
 				if(ext != null)
 					list.Add(ext);
 			}
@@ -359,9 +359,9 @@ namespace SysaVo.ChartFX.Designer {
 					step = "Getting type for " + type_exporter;
 					Type webForms_exporter_type = cfx7WrapperExporter.GetType(type_exporter);
 					step = "Getting constructor for " + type_exporter;
-					ci_chart = webForms_exporter_type.GetConstructor(new Type[]{typeof(System.IO.Stream)});
+					ConstructorInfo ci_exporter = webForms_exporter_type.GetConstructor(new Type[]{typeof(System.IO.Stream)});
 					step = "Invoking constructor for " + type_exporter;
-					object exporter = ci_chart.Invoke(new object[]{ms});
+					object exporter = ci_exporter.Invoke(new object[]{ms});
 					step = "Exporting Chart FX 6 properties into Chart FX 7.\nClose Visual Studio, re-open your project and try again.";
 					webForms_exporter_type.InvokeMember("ExportChart", BindingFlags.InvokeMethod, null, exporter, new object[]{chart});
 					step = "Replacing Control in Form";
@@ -495,7 +495,7 @@ namespace SysaVo.ChartFX.Designer {
 			}
 		}
 		[DllImport("User32", SetLastError=true)]
-		private static extern int MsgWaitForMultipleObjects (int value1, IntPtr value2, short value3, int value4, int value5);
+		private static extern int MsgWaitForMultipleObjects (int count, IntPtr handles, short waitAll, int milliseconds, int wakeMask);
 		protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
 		{
 			m_postFormClosed = true;

@@ -86,7 +86,6 @@ namespace SysaVo.ChartFX.Designer {
 		/// <returns></returns>
 		internal static string GetAssemblyVersion(Assembly assembly, string nameAssembly)
 		{
-			string temp;
 			string s;
 			FileVersionInfo version;
 			try {
@@ -98,11 +97,10 @@ namespace SysaVo.ChartFX.Designer {
 								  version.FileMinorPart,
 								  version.FileBuildPart,
 								  version.FilePrivatePart);
-				temp = s;
 			} catch {
-				temp = "";
+				s = "";
 			}
-			return temp;
+			return s;
 		}
 
 		/// <summary>
@@ -160,7 +158,7 @@ namespace SysaVo.ChartFX.Designer {
 			Type type = boss.GetType();
 			if (nameChange == null)
 				nameChange = propName;
-			PropertyInfo piAbout = type.GetProperty(nameChange);
+			PropertyInfo piSource = type.GetProperty(nameChange);
 
 			// doCopy keeps the descriptor's current attributes and appends the extra ones after
 			// them; otherwise only the attributes declared on the nameChange property are used and
@@ -175,13 +173,13 @@ namespace SysaVo.ChartFX.Designer {
 				if(lenAdd != 0)
 					additionalAttributes.CopyTo(attribs, oldLen);
 			} else {
-				object[] aa1 = piAbout.GetCustomAttributes(false);
-				attribs = new Attribute[aa1.Length];
-				aa1.CopyTo(attribs, 0);
+				object[] declared = piSource.GetCustomAttributes(false);
+				attribs = new Attribute[declared.Length];
+				declared.CopyTo(attribs, 0);
 			}
 
 			// The new descriptor reads property nameChange but is stored under propName in props.
-			propDescriptor = TypeDescriptor.CreateProperty(boss.GetType(), nameChange, piAbout.PropertyType,
+			propDescriptor = TypeDescriptor.CreateProperty(boss.GetType(), nameChange, piSource.PropertyType,
 			                                               attribs);
 			props[propName] = propDescriptor;
 		}
@@ -229,8 +227,8 @@ namespace SysaVo.ChartFX.Designer {
 		{
 			try {
 				Type t = obj.GetType();
-				Type types = t.GetInterface(typeInterface, true);
-				MethodInfo methInfo = types.GetMethod(method);
+				Type interfaceType = t.GetInterface(typeInterface, true);
+				MethodInfo methInfo = interfaceType.GetMethod(method);
 				if (methInfo != null)
 					return methInfo.Invoke(obj,args);
 				else
